@@ -109,6 +109,7 @@ namespace レンチ作成
             DPI = int.Parse(bElem.Element(TagName_DPI).Value);
             ChangeImageCount = int.Parse(bElem.Element(TagName_ChangeImageCount).Value);
             ImageSizeMM = int.Parse(bElem.Element(TagName_ImageSizeMM).Value);
+            Recalc();
         }
 
         #endregion

@@ -19,6 +19,8 @@ namespace レンチ作成
         private Dictionary<ImageInfo, TabControlData> ImageInfo_TabControlData { get; set; }
         /// <summary> プレビュー表示フォーム </summary>
         private ImageListForm imageDlg { get; set; }
+        /// <summary> RefreshBasicInfoがコントロールを更新中 </summary>
+        private bool IsRefreshingBasicInfo { get; set; }
 
         /// <summary> コンストラクタ </summary>
         public MainForm()
@@ -196,15 +198,20 @@ namespace レンチ作成
         /// <summary> LPI、DPI、画像枚数、イメージサイズが更新された時の処理 </summary>
         private void nudValueChanged(object sender, EventArgs e)
         {
-            // All four inputs are written together and the derived fields are then redisplayed;
-            // RefreshBasicInfo assigns these same boxes again, which can raise this handler again
-            // with the values Info already holds.
+            // All four inputs are written together and the derived fields are then redisplayed.
+            // The changes that RefreshBasicInfo makes to these boxes are ignored, or the boxes it
+            // has not set yet would overwrite the new Info with the values shown before.
+            if (IsRefreshingBasicInfo)
+            {
+                return;
+            }
             Info.Set((int)nudLpi.Value, (int)nudDpi.Value, (int)nudChangeImageCount.Value, (int)nudImageSizeMM.Value);
             RefreshBasicInfo();
         }
         /// <summary> 情報を更新する。 </summary>
         private void RefreshBasicInfo()
         {
+            IsRefreshingBasicInfo = true;
             nudLpi.Value = Info.LPI;
             nudDpi.Value = Info.DPI;
             nudImageSizeMM.Value = Info.ImageSizeMM;
@@ -219,6 +226,7 @@ namespace レンチ作成
             nudRealImageMM.Value = (decimal)Info.RealImageMM;
 
             lblError.Text = Info.ErrorString;
+            IsRefreshingBasicInfo = false;
         }
 
         /// <summary> タイル画像作成 </summary>

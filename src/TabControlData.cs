@@ -150,6 +150,7 @@ namespace レンチ作成
             // handler has just filled in.
             this.nudMove.Value = (decimal)imageInfo.VirtualDeepInfo.MoveDistance;
             this.cbMoveReverse.Checked = imageInfo.VirtualDeepInfo.ReverseMove;
+            this.cbMoveReturn.Checked = imageInfo.VirtualDeepInfo.ReturnMove;
             this.nudGausRadius.Value = (decimal)imageInfo.VirtualDeepInfo.GausRadius;
             this.cbTransparents.Checked = imageInfo.Transparents.Enabled;
             this.nudTransparentsOffset.Value = (decimal)imageInfo.Transparents.FrameOffset;
