@@ -1,8 +1,10 @@
+using System.Windows.Forms;
+
 namespace レンチ作成
 {
     /// <summary>
     /// The progress dialog shown by ImageCreator. The work runs on the UI thread, so each message
-    /// repaints the dialog at once.
+    /// lets the pending window messages run, which shows the dialog and repaints it at once.
     /// </summary>
     public class ProgressDialog : Progress2bar
     {
@@ -11,7 +13,7 @@ namespace レンチ作成
             set
             {
                 this.lblMessage.Text = value;
-                this.Refresh();
+                Application.DoEvents();
             }
         }
 
@@ -20,7 +22,7 @@ namespace レンチ作成
             set
             {
                 this.lblMessageDetail.Text = value;
-                this.Refresh();
+                Application.DoEvents();
             }
         }
     }

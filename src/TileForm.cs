@@ -1,5 +1,9 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace レンチ作成
@@ -22,22 +26,67 @@ namespace レンチ作成
             this.DPI = DPI;
         }
 
-        /// <summary> 画像をcountX × countY枚並べたタイル画像を作成する。 </summary>
-        internal static Bitmap CreateTileImage(Image image, int countX, int countY, int CreateImagePixelSize, int DPI)
+        /// <summary> 画像をcountX × countY枚並べたタイル画像をPNGで保存する。 </summary>
+        internal static void SaveTileImage(string imagePath, int countX, int countY, int CreateImagePixelSize, int DPI, string fileName)
         {
-            var result = new Bitmap(countX * CreateImagePixelSize, countY * CreateImagePixelSize);
-            result.SetResolution(DPI, DPI);
-            using (var g = Graphics.FromImage(result))
+            using (var image = Image.FromFile(imagePath))
+            using (var result = new Bitmap(countX * CreateImagePixelSize, countY * CreateImagePixelSize))
+            using (var stream = new MemoryStream())
             {
-                for (int y = 0; y < countY; y++)
+                result.SetResolution(DPI, DPI);
+                using (var g = Graphics.FromImage(result))
                 {
-                    for (int x = 0; x < countX; x++)
+                    for (int y = 0; y < countY; y++)
                     {
-                        g.DrawImage(image, new Rectangle(x * CreateImagePixelSize, y * CreateImagePixelSize, CreateImagePixelSize, CreateImagePixelSize));
+                        for (int x = 0; x < countX; x++)
+                        {
+                            g.DrawImage(image, new Rectangle(x * CreateImagePixelSize, y * CreateImagePixelSize, CreateImagePixelSize, CreateImagePixelSize));
+                        }
                     }
                 }
+                result.Save(stream, ImageFormat.Png);
+                File.WriteAllBytes(fileName, AddPhysChunk(stream.ToArray(), DPI));
             }
-            return result;
+        }
+
+        /// <summary>
+        /// Mono's libgdiplus writes no pHYs chunk, so the PNG would lose its DPI. Where the chunk is
+        /// missing, one is inserted after IHDR (which always ends at byte 33).
+        /// </summary>
+        private static byte[] AddPhysChunk(byte[] png, int DPI)
+        {
+            for (int i = 8; i < png.Length; i += 12 + ReadInt(png, i))
+            {
+                var type = Encoding.ASCII.GetString(png, i + 4, 4);
+                if (type == "pHYs") return png;
+                if (type == "IDAT") break;
+            }
+            // Pixels per metre in X and Y, then unit 1 (metre).
+            var ppm = (int)Math.Round(DPI / 0.0254);
+            var chunk = new byte[21];
+            WriteInt(chunk, 0, 9);
+            Encoding.ASCII.GetBytes("pHYs", 0, 4, chunk, 4);
+            WriteInt(chunk, 8, ppm);
+            WriteInt(chunk, 12, ppm);
+            chunk[16] = 1;
+            uint crc = 0xFFFFFFFF;
+            for (int i = 4; i < 17; i++)
+            {
+                crc ^= chunk[i];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+            }
+            WriteInt(chunk, 17, (int)~crc);
+            return png.Take(33).Concat(chunk).Concat(png.Skip(33)).ToArray();
+        }
+
+        private static int ReadInt(byte[] data, int offset)
+        {
+            return (data[offset] << 24) | (data[offset + 1] << 16) | (data[offset + 2] << 8) | data[offset + 3];
+        }
+
+        private static void WriteInt(byte[] data, int offset, int value)
+        {
+            for (int i = 0; i < 4; i++) data[offset + i] = (byte)(value >> (24 - 8 * i));
         }
 
         private void btnFilePath_Click(object sender, System.EventArgs e)
@@ -76,11 +125,7 @@ namespace レンチ作成
                 return;
             }
 
-            using (var image = Image.FromFile(this.tbFilePath.Text))
-            using (var result = CreateTileImage(image, (int)this.nudCountX.Value, (int)this.nudCountY.Value, this.CreateImagePixelSize, this.DPI))
-            {
-                result.Save(dialog.FileName, ImageFormat.Png);
-            }
+            SaveTileImage(this.tbFilePath.Text, (int)this.nudCountX.Value, (int)this.nudCountY.Value, this.CreateImagePixelSize, this.DPI, dialog.FileName);
         }
 
         /// <summary>
