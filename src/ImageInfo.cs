@@ -84,7 +84,7 @@ namespace レンチ作成
             var settingElement = GetParentElement(parentElement);
 
             GetOrCreateChildElement(settingElement, TagName_FilePath, this.FilePath);
-            GetOrCreateChildElement(settingElement, TagName_FilePath2, this.FilePath2 ?? "");
+            GetOrCreateChildElement(settingElement, TagName_FilePath2, this.FilePath2);
             GetOrCreateChildElement(settingElement, TagName_FilePath2StartFrame, this.FilePath2StartFrame);
             GetOrCreateChildElement(settingElement, TagName_FilePath2EndFrame, this.FilePath2EndFrame);
             GetOrCreateChildElement(settingElement, TagName_Renban, this.Renban);
