@@ -435,6 +435,7 @@ namespace レンチ作成
 
             (allControl.Find(n => n.Name.StartsWith(nameof(btnFoward))) as Button).Click += new EventHandler((a, b) =>
             {
+                if (!Ctrl2Info()) { return; }
                 // Moving forward at index 0 does nothing; the item is removed and reinserted one
                 // place earlier, then tabs are rebuilt with it selected.
                 int index = ImageInfoData.IndexOf(info);
@@ -446,6 +447,7 @@ namespace レンチ作成
 
             (allControl.Find(n => n.Name.StartsWith(nameof(btnBack))) as Button).Click += new EventHandler((a, b) =>
             {
+                if (!Ctrl2Info()) { return; }
                 int index = ImageInfoData.IndexOf(info);
                 // The last item cannot move back; after removal the list is one shorter, so
                 // inserting at index + 1 puts it exactly one place later.
@@ -457,6 +459,7 @@ namespace レンチ作成
 
             (allControl.Find(n => n.Name.StartsWith(nameof(btnDeleteImage))) as Button).Click += new EventHandler((a, b) =>
             {
+                if (!Ctrl2Info()) { return; }
                 if (MessageBox.Show("削除します。よろしいですか？", "確認", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 {
                     return;

@@ -43,6 +43,26 @@ namespace レンチ作成.Tests
             }
         }
 
+        [Fact]
+        public void FrontKeepsTheValuesTypedInTheMovedTab()
+        {
+            var dir = TempDir();
+            using (var form = ShownMainForm())
+            {
+                AddLayer(form, Png(dir, "a.png", Color.Red));
+                var second = AddLayer(form, Png(dir, "b.png", Color.Blue));
+                Tab(form, second).rbDeepManual.Checked = true;
+                Tab(form, second).nudMove.Value = 20;
+
+                Button(Tab(form, second), "btnFoward").PerformClick();
+
+                Assert.Equal(second, Layers(form)[0]);
+                Assert.True(Tab(form, second).rbDeepManual.Checked);
+                Assert.Equal(20, Tab(form, second).nudMove.Value);
+                Assert.Equal(20, second.VirtualDeepInfo.MoveDistance);
+            }
+        }
+
         private static Button Button(TabControlData tab, string name)
         {
             foreach (Control control in tab.Tab.Controls)
