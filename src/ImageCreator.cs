@@ -265,6 +265,7 @@ namespace レンチ作成
                 //初期化 真っ白
                 var brush = new SolidBrush(Color.White);
                 graph.FillRectangle(brush, 0, 0, bitmapResult.Size.Width, bitmapResult.Size.Height);
+                brush.Dispose();
 
                 foreach (var info in imageInfoList)
                 {
@@ -323,6 +324,7 @@ namespace レンチ作成
                     }
 
                     graph.DrawImage(materialBitmap, drawX, drawY);
+                    materialBitmap.Dispose();
                 }
             }
             return bitmapResult;
@@ -350,6 +352,14 @@ namespace レンチ作成
                 dlg.MessageNormal = (i + 1).ToString() + " / " + totalChangeImageCount.ToString() + " 枚目作成中...";
                 dlg.MessageDetail = "";
                 BitmapResultArray.Add(CreateChangeImageOne(i, imageInfoList, basicInfo, dict, dlg));
+            }
+            foreach (var bitmapSet in dict.Values)
+            {
+                bitmapSet.Bitmap1.Dispose();
+                if (bitmapSet.Bitmap2 != null)
+                {
+                    bitmapSet.Bitmap2.Dispose();
+                }
             }
             dlg.Close();
             return BitmapResultArray;

@@ -41,7 +41,7 @@ namespace レンチ作成
                 // in.
                 var imgElement = ValueBase.GetOrCreateChildElement(dataElement, TagName_Child + i.ToString());
 
-                this[i].Update(imgElement, true);
+                this[i].Update(imgElement, updateChildren);
             }
         }
     }

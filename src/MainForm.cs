@@ -110,9 +110,11 @@ namespace レンチ作成
             {
                 var element = XElement.Load(dialog.FileName);
                 // Both objects are built before the form shows them, so a malformed file falls
-                // into the catch and resets everything through btnNew_Click.
-                Info = new BasicInfo(element);
+                // into the catch and resets everything through btnNew_Click. Info is replaced
+                // last, so a failed image list leaves it as shown.
+                var info = new BasicInfo(element);
                 ImageInfoData = new ImageInfoList(element);
+                Info = info;
             }
             catch (Exception)
             {
@@ -234,6 +236,7 @@ namespace レンチ作成
         {
             var form = new TileForm(Info.CreateImagePixelSize, Info.DPI);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary> 各コントロールの値を基本情報に代入する。 </summary>
@@ -344,6 +347,7 @@ namespace レンチ作成
             foreach (var page in removeTab)
             {
                 tcImage.TabPages.Remove(page);
+                page.Dispose();
             }
 
             // The map is replaced rather than cleared, because each refresh creates new controls

@@ -26,10 +26,11 @@ namespace レンチ作成
             this.Nud = Nud;
 
             // Minimum and Maximum are copied from the TrackBar, so any value the box accepts is
-            // also a valid TrackBar value in the handler below.
-            Nud.Value = trackBar.Value;
+            // also a valid TrackBar value in the handler below. They are copied before the value,
+            // which the box's old range might not hold.
             Nud.Minimum = trackBar.Minimum;
             Nud.Maximum = trackBar.Maximum;
+            Nud.Value = trackBar.Value;
             scrolling = nudChangind = false;
             trackBar.ValueChanged += TrackBar_ValueChanged;
             Nud.ValueChanged += Nud_ValueChanged;

@@ -51,6 +51,18 @@ namespace レンチ作成.Tests
             }
         }
 
+        /// <summary> The bar and the box are linked when the bar holds a value beyond the box's default 0 to 100. </summary>
+        [Fact]
+        public void FrameSelectorTakesTheRangeBeforeTheValue()
+        {
+            var trackBar = new TrackBar { Maximum = 255, Value = 200 };
+            var box = new NumericUpDown();
+            new TrackBarAndNud(trackBar, box);
+            Assert.Equal(200, box.Value);
+            box.Value = 150;
+            Assert.Equal(150, trackBar.Value);
+        }
+
         /// <summary> タイル画像作成: 3 × 2 tiles of 480 px at 1200 DPI. </summary>
         [Fact]
         public void TileImageHasTheSizeResolutionAndTiles()
