@@ -58,7 +58,7 @@ namespace レンチ作成
             {
                 // Weight at distance i with sigma = zone. At i = zone the weight is exp(-0.5),
                 // about 0.607.
-                gs[i] = System.Math.Exp(-(double)(i * i) / (2.0 * zone * zone));
+                gs[i] = System.Math.Exp(-(i * i) / (2.0 * zone * zone));
             }
 
             //一時キャッシュバッファとして横方向処理の結果を格納する
@@ -80,16 +80,16 @@ namespace レンチ作成
             int stridePx = stride / dstData.Width; //stridePx = 4: ARGBそれぞれに1 byte (計 4 byte) 割り当てられている。
             int nOffset = stride * height;
 
-            // destBuffer holds the source pixels and is only read. tmpBuffer receives the
-            // horizontal pass. srcBuffer receives the final result, which is written to dst_bmp.
-            byte[] srcBuffer = new byte[nOffset];
+            // srcBuffer holds the source pixels and is only read. tmpBuffer receives the
+            // horizontal pass. dstBuffer receives the final result, which is written to dst_bmp.
+            byte[] dstBuffer = new byte[nOffset];
             byte[] tmpBuffer = new byte[nOffset];
-            byte[] destBuffer = new byte[nOffset];
+            byte[] srcBuffer = new byte[nOffset];
 
             //転送
-            Marshal.Copy(pDst, srcBuffer, 0, nOffset);
+            Marshal.Copy(pDst, dstBuffer, 0, nOffset);
             Marshal.Copy(pTmp, tmpBuffer, 0, nOffset);
-            Marshal.Copy(pSrc, destBuffer, 0, nOffset);
+            Marshal.Copy(pSrc, srcBuffer, 0, nOffset);
 
             double gaussCount, A, R, G, B;
             A = R = G = B = gaussCount = 0.0;
@@ -113,10 +113,10 @@ namespace レンチ作成
                             // Format32bppArgb is laid out B, G, R, A in memory, hence offsets 0–3.
                             // Colour is weighted by alpha so that transparent pixels add no
                             // colour.
-                            A += destBuffer[rgbPos + 3] * sga;
-                            R += destBuffer[rgbPos + 2] * sga * destBuffer[rgbPos + 3];
-                            G += destBuffer[rgbPos + 1] * sga * destBuffer[rgbPos + 3];
-                            B += destBuffer[rgbPos + 0] * sga * destBuffer[rgbPos + 3];
+                            A += srcBuffer[rgbPos + 3] * sga;
+                            R += srcBuffer[rgbPos + 2] * sga * srcBuffer[rgbPos + 3];
+                            G += srcBuffer[rgbPos + 1] * sga * srcBuffer[rgbPos + 3];
+                            B += srcBuffer[rgbPos + 0] * sga * srcBuffer[rgbPos + 3];
 
                             gaussCount += sga;
                         }
@@ -128,7 +128,7 @@ namespace レンチ作成
                     if (A > 0)
                     {
                         // Alpha is the weighted mean. Colour is divided by the alpha-weighted sum.
-                        tmpBuffer[offset + 3] = AdjustByte((A) / gaussCount);                     //a
+                        tmpBuffer[offset + 3] = AdjustByte(A / gaussCount);                     //a
                         tmpBuffer[offset + 2] = AdjustByte(R / A);                                 //r
                         tmpBuffer[offset + 1] = AdjustByte(G / A);                            //g
                         tmpBuffer[offset + 0] = AdjustByte(B / A);                             //b
@@ -170,30 +170,29 @@ namespace レンチ作成
                     int offset = stride * y + x * stridePx;
                     if (A > 0)
                     {
-                        srcBuffer[offset + 3] = AdjustByte((A) / gaussCount);                 //a
-                        srcBuffer[offset + 2] = AdjustByte((R) / A);                            //r
-                        srcBuffer[offset + 1] = AdjustByte((G) / A);                          //g
-                        srcBuffer[offset + 0] = AdjustByte((B) / A);                           //b
+                        dstBuffer[offset + 3] = AdjustByte(A / gaussCount);                 //a
+                        dstBuffer[offset + 2] = AdjustByte(R / A);                            //r
+                        dstBuffer[offset + 1] = AdjustByte(G / A);                          //g
+                        dstBuffer[offset + 0] = AdjustByte(B / A);                           //b
                     }
                     else
                     {
-                        srcBuffer[offset + 3] =
-                        srcBuffer[offset + 2] =
-                        srcBuffer[offset + 1] =
-                        srcBuffer[offset + 0] = 0;
+                        dstBuffer[offset + 3] =
+                        dstBuffer[offset + 2] =
+                        dstBuffer[offset + 1] =
+                        dstBuffer[offset + 0] = 0;
                     }
                 }
             }
-            Marshal.Copy(srcBuffer, 0, pDst, nOffset);
+            Marshal.Copy(dstBuffer, 0, pDst, nOffset);
             Marshal.Copy(tmpBuffer, 0, pTmp, nOffset);
-            Marshal.Copy(destBuffer, 0, pSrc, nOffset);
+            Marshal.Copy(srcBuffer, 0, pSrc, nOffset);
 
             dst_bmp.UnlockBits(dstData);
             bmp_tmp.UnlockBits(tmpData);
             src_bmp.UnlockBits(srcData);
 
             bmp_tmp.Dispose();
-            bmp_tmp = null;
 
             return dst_bmp;
         }
