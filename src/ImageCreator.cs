@@ -165,17 +165,14 @@ namespace レンチ作成
                     var halfCount = totalChangeImageCount / 2;
 
                     //画像総枚数が偶数か奇数かで動き方調整
-                    bool UpSide = halfCount <= i;
-                    if (info.VirtualDeepInfo.ReturnMove)
-                    {
-                        unitMove *= -1;
-                    }
+                    bool upSide = halfCount <= i;
+                    unitMove *= -1;
 
                     // Example with MoveDistance 25 and 4 frames: unitMove -12, halfCount 2,
                     // zeroPoint 12, so drawX runs 12, 0, -12, 0.
                     var zeroPoint = -unitMove * (halfCount / 2);
 
-                    if (!UpSide)
+                    if (!upSide)
                     {
                         drawX += zeroPoint + unitMove * i;
                     }
@@ -307,9 +304,9 @@ namespace レンチ作成
 
                     if (info.ColorChangeType == ColorChangeFactory.Loop)   //「None」の時はオペレーション無し
                     {
-                        float OneColor = (360.0f / totalChangeImageCount);
+                        float oneColor = 360.0f / totalChangeImageCount;
 
-                        OperationColorLoop(materialBitmap, i, OneColor);
+                        OperationColorLoop(materialBitmap, i, oneColor);
                     }
 
 
@@ -341,17 +338,16 @@ namespace レンチ作成
             }
 
             var totalChangeImageCount = basicInfo.ChangeImageCount;
-            var transparentsOperator = new TransparentsOperator(totalChangeImageCount);
 
             dlg.MessageNormal = "プレ画像読み込み処理";
             Dictionary<ImageInfo, BitmapSet> dict = CreateImageAndBlur(imageInfoList, basicInfo, dlg); //プレ処理だから視差計算が未完の状態
 
-            var BitmapResultArray = new List<Bitmap>();
+            var bitmapResultList = new List<Bitmap>();
             for (int i = 0; i < totalChangeImageCount; i++)
             {
                 dlg.MessageNormal = (i + 1).ToString() + " / " + totalChangeImageCount.ToString() + " 枚目作成中...";
                 dlg.MessageDetail = "";
-                BitmapResultArray.Add(CreateChangeImageOne(i, imageInfoList, basicInfo, dict, dlg));
+                bitmapResultList.Add(CreateChangeImageOne(i, imageInfoList, basicInfo, dict, dlg));
             }
             foreach (var bitmapSet in dict.Values)
             {
@@ -362,7 +358,7 @@ namespace レンチ作成
                 }
             }
             dlg.Close();
-            return BitmapResultArray;
+            return bitmapResultList;
         }
 
         /// <summary>
@@ -375,23 +371,23 @@ namespace レンチ作成
             var result = new Bitmap(imageList.First(), basicInfo.CreateImagePixelSize, basicInfo.CreateImagePixelSize);
             using (var g = Graphics.FromImage(result))
             {
-                var source_x = basicInfo.MaxChangeImageCount;
+                var lineWidth = basicInfo.MaxChangeImageCount;
 
                 for (int i = 0; i < basicInfo.RequireLineCount; i++)
                 {
                     // With the defaults, line 5 starts at x = 60. Frame 0 columns 30–35 go to
                     // 60–65, and frame 1 columns 30–35 go to 66–71.
-                    var start_x = source_x * i;
+                    var start_x = lineWidth * i;
 
-                    var img_y_Width = basicInfo.PixelOnLineOfOneImage;
+                    var pixelOnLine = basicInfo.PixelOnLineOfOneImage;
                     foreach (var img in imageList)
                     {
                         g.DrawImage(
                             img,
-                            new Rectangle(start_x, 0, img_y_Width, img.Height),
-                            new Rectangle(i * img_y_Width, 0, img_y_Width, img.Height),
+                            new Rectangle(start_x, 0, pixelOnLine, img.Height),
+                            new Rectangle(i * pixelOnLine, 0, pixelOnLine, img.Height),
                             GraphicsUnit.Pixel);
-                        start_x += img_y_Width;
+                        start_x += pixelOnLine;
                     }
                 }
             }
