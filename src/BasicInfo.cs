@@ -58,7 +58,7 @@ namespace レンチ作成
             }
             // ChangeImageCount must not be zero, and LPI must not be zero, or these divisions
             // throw DivideByZeroException.
-            if ((MaxChangeImageCount) % ChangeImageCount != 0)
+            if (MaxChangeImageCount % ChangeImageCount != 0)
             {
                 SetError("ライン１本に描画可能なドット数が画像枚数で割り切れません。");
                 return;

@@ -103,10 +103,10 @@ namespace レンチ作成
 
                 // Assigning a Value outside a NumericUpDown's Minimum and Maximum throws, so
                 // preset values must fit each control's range.
-                this.nudMove.Value = (decimal)info.MoveDistance;
+                this.nudMove.Value = info.MoveDistance;
                 this.cbMoveReverse.Checked = info.ReverseMove;
                 this.cbMoveReturn.Checked = info.ReturnMove;
-                this.nudGausRadius.Value = (decimal)info.GausRadius;
+                this.nudGausRadius.Value = info.GausRadius;
             }
         }
 
@@ -115,8 +115,8 @@ namespace レンチ作成
             this.Tab.Text = Path.GetFileName(imageInfo.FilePath);
             this.tbFilePath.Text = imageInfo.FilePath;
             this.tbFilePath2.Text = imageInfo.FilePath2;
-            this.nudFilePath2StartFrame.Value = (decimal)imageInfo.FilePath2StartFrame;
-            this.nudFilePath2EndFrame.Value = (decimal)imageInfo.FilePath2EndFrame;
+            this.nudFilePath2StartFrame.Value = imageInfo.FilePath2StartFrame;
+            this.nudFilePath2EndFrame.Value = imageInfo.FilePath2EndFrame;
             this.cbRenban.Checked = imageInfo.Renban;
             // The file is loaded, copied into a new Bitmap and then disposed, so the picture box
             // holds no handle on the file on disk.
@@ -148,12 +148,12 @@ namespace レンチ作成
 
             // These are written after the radio buttons, so they override any values the preset
             // handler has just filled in.
-            this.nudMove.Value = (decimal)imageInfo.VirtualDeepInfo.MoveDistance;
+            this.nudMove.Value = imageInfo.VirtualDeepInfo.MoveDistance;
             this.cbMoveReverse.Checked = imageInfo.VirtualDeepInfo.ReverseMove;
             this.cbMoveReturn.Checked = imageInfo.VirtualDeepInfo.ReturnMove;
-            this.nudGausRadius.Value = (decimal)imageInfo.VirtualDeepInfo.GausRadius;
+            this.nudGausRadius.Value = imageInfo.VirtualDeepInfo.GausRadius;
             this.cbTransparents.Checked = imageInfo.Transparents.Enabled;
-            this.nudTransparentsOffset.Value = (decimal)imageInfo.Transparents.FrameOffset;
+            this.nudTransparentsOffset.Value = imageInfo.Transparents.FrameOffset;
         }
     }
 }
