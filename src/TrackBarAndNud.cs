@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace レンチ作成
 {
     /// <summary>
-    /// TrackBarとNumeriocUpaDwnをそれぞれ入力した時に片方の値が自動的に更新されるようにする
+    /// TrackBarとNumericUpDownをそれぞれ入力した時に片方の値が自動的に更新されるようにする
     /// </summary>
     class TrackBarAndNud
     {
@@ -17,7 +17,7 @@ namespace レンチ作成
         /// update is not echoed back into the control that started it.
         /// </summary>
         private bool scrolling { set; get; }//TrackBarが(人間の操作で)スクロールされた場合
-        private bool nudChangind { set; get; }//NumericUpDownへの(人間の)入力が行われた場合
+        private bool nudChanging { set; get; }//NumericUpDownへの(人間の)入力が行われた場合
 
         //トラックバーとNumericUpDownを引数にする
         public TrackBarAndNud(TrackBar trackBar, NumericUpDown Nud)
@@ -31,7 +31,7 @@ namespace レンチ作成
             Nud.Minimum = trackBar.Minimum;
             Nud.Maximum = trackBar.Maximum;
             Nud.Value = trackBar.Value;
-            scrolling = nudChangind = false;
+            scrolling = nudChanging = false;
             trackBar.ValueChanged += TrackBar_ValueChanged;
             Nud.ValueChanged += Nud_ValueChanged;
 
@@ -39,7 +39,7 @@ namespace レンチ作成
 
         private void TrackBar_ValueChanged(object sender, System.EventArgs e)
         {
-            if (nudChangind)
+            if (nudChanging)
             {
                 return;
             }
@@ -54,10 +54,10 @@ namespace レンチ作成
             {
                 return;
             }
-            nudChangind = true;
+            nudChanging = true;
             // Any fractional part of the box's value is truncated by the int cast.
             trackBar.Value = (int)Nud.Value;
-            nudChangind = false;
+            nudChanging = false;
         }
     }
 
