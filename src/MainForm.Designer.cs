@@ -68,7 +68,7 @@ namespace レンチ作成
             this.label18 = new System.Windows.Forms.Label();
             this.btnBack = new System.Windows.Forms.Button();
             this.label16 = new System.Windows.Forms.Label();
-            this.btnFoward = new System.Windows.Forms.Button();
+            this.btnForward = new System.Windows.Forms.Button();
             this.cbRenban = new System.Windows.Forms.CheckBox();
             this.tbFilePath2 = new System.Windows.Forms.TextBox();
             this.tbFilePathMain = new System.Windows.Forms.TextBox();
@@ -76,7 +76,7 @@ namespace レンチ作成
             this.btnDeleteImage = new System.Windows.Forms.Button();
             this.label23 = new System.Windows.Forms.Label();
             this.gbTransparent = new System.Windows.Forms.GroupBox();
-            this.cbTrasparents = new System.Windows.Forms.CheckBox();
+            this.cbTransparents = new System.Windows.Forms.CheckBox();
             this.nudTransparentsFrameOffset = new System.Windows.Forms.NumericUpDown();
             this.label12 = new System.Windows.Forms.Label();
             this.gbDeep = new System.Windows.Forms.GroupBox();
@@ -598,7 +598,7 @@ namespace レンチ作成
             this.tpTemplate.Controls.Add(this.label18);
             this.tpTemplate.Controls.Add(this.btnBack);
             this.tpTemplate.Controls.Add(this.label16);
-            this.tpTemplate.Controls.Add(this.btnFoward);
+            this.tpTemplate.Controls.Add(this.btnForward);
             this.tpTemplate.Controls.Add(this.cbRenban);
             this.tpTemplate.Controls.Add(this.tbFilePath2);
             this.tpTemplate.Controls.Add(this.tbFilePathMain);
@@ -676,14 +676,14 @@ namespace レンチ作成
             this.label16.TabIndex = 0;
             this.label16.Text = "開始フレーム";
             // 
-            // btnFoward
+            // btnForward
             // 
-            this.btnFoward.Location = new System.Drawing.Point(441, 260);
-            this.btnFoward.Name = "btnFoward";
-            this.btnFoward.Size = new System.Drawing.Size(44, 23);
-            this.btnFoward.TabIndex = 13;
-            this.btnFoward.Text = "前へ";
-            this.btnFoward.UseVisualStyleBackColor = true;
+            this.btnForward.Location = new System.Drawing.Point(441, 260);
+            this.btnForward.Name = "btnForward";
+            this.btnForward.Size = new System.Drawing.Size(44, 23);
+            this.btnForward.TabIndex = 13;
+            this.btnForward.Text = "前へ";
+            this.btnForward.UseVisualStyleBackColor = true;
             // 
             // cbRenban
             // 
@@ -746,7 +746,7 @@ namespace レンチ作成
             // 
             // gbTransparent
             // 
-            this.gbTransparent.Controls.Add(this.cbTrasparents);
+            this.gbTransparent.Controls.Add(this.cbTransparents);
             this.gbTransparent.Controls.Add(this.nudTransparentsFrameOffset);
             this.gbTransparent.Controls.Add(this.label12);
             this.gbTransparent.Location = new System.Drawing.Point(444, 84);
@@ -756,15 +756,15 @@ namespace レンチ作成
             this.gbTransparent.TabStop = false;
             this.gbTransparent.Text = "透明←→表示";
             // 
-            // cbTrasparents
+            // cbTransparents
             // 
-            this.cbTrasparents.AutoSize = true;
-            this.cbTrasparents.Location = new System.Drawing.Point(6, 18);
-            this.cbTrasparents.Name = "cbTrasparents";
-            this.cbTrasparents.Size = new System.Drawing.Size(79, 16);
-            this.cbTrasparents.TabIndex = 2;
-            this.cbTrasparents.Text = "透明化する";
-            this.cbTrasparents.UseVisualStyleBackColor = true;
+            this.cbTransparents.AutoSize = true;
+            this.cbTransparents.Location = new System.Drawing.Point(6, 18);
+            this.cbTransparents.Name = "cbTransparents";
+            this.cbTransparents.Size = new System.Drawing.Size(79, 16);
+            this.cbTransparents.TabIndex = 2;
+            this.cbTransparents.Text = "透明化する";
+            this.cbTransparents.UseVisualStyleBackColor = true;
             // 
             // nudTransparentsFrameOffset
             // 
@@ -1103,9 +1103,9 @@ namespace レンチ作成
         private System.Windows.Forms.RadioButton rbChangeColorNone;
         private System.Windows.Forms.PictureBox pbImage;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.Button btnFoward;
+        private System.Windows.Forms.Button btnForward;
         private System.Windows.Forms.GroupBox gbTransparent;
-        private System.Windows.Forms.CheckBox cbTrasparents;
+        private System.Windows.Forms.CheckBox cbTransparents;
         private System.Windows.Forms.NumericUpDown nudTransparentsFrameOffset;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.CheckBox cbMoveReturn;

@@ -414,7 +414,7 @@ namespace レンチ作成
                 allControl.Find(n => n.Name.StartsWith(nameof(cbMoveReverse))) as CheckBox,
                 allControl.Find(n => n.Name.StartsWith(nameof(cbMoveReturn))) as CheckBox,
                 allControl.Find(n => n.Name.StartsWith(nameof(nudGausRadius))) as NumericUpDown,
-                allControl.Find(n => n.Name.StartsWith(nameof(cbTrasparents))) as CheckBox,
+                allControl.Find(n => n.Name.StartsWith(nameof(cbTransparents))) as CheckBox,
                 allControl.Find(n => n.Name.StartsWith(nameof(nudTransparentsFrameOffset))) as NumericUpDown);
 
             (allControl.Find(n => n.Name.StartsWith(nameof(btnFilePath2))) as Button).Click += new EventHandler((a, b) =>
@@ -437,7 +437,7 @@ namespace レンチ作成
                 (allControl.Find(n => n.Name.StartsWith(nameof(tbFilePath2))) as TextBox).Text = "";
             });
 
-            (allControl.Find(n => n.Name.StartsWith(nameof(btnFoward))) as Button).Click += new EventHandler((a, b) =>
+            (allControl.Find(n => n.Name.StartsWith(nameof(btnForward))) as Button).Click += new EventHandler((a, b) =>
             {
                 if (!Ctrl2Info()) { return; }
                 // Moving forward at index 0 does nothing; the item is removed and reinserted one
@@ -487,20 +487,20 @@ namespace レンチ作成
                 // only Name, Text, Size and Location are copied; ranges, read-only flags, anchors
                 // and event handlers set in the designer are not carried over to the cloned
                 // controls.
-                var tTemplateControlType = Activator.CreateInstance(childControl.GetType()) as Control;
+                var newControl = Activator.CreateInstance(childControl.GetType()) as Control;
                 // The tab number is appended to the template name, which is why AddImageTab looks
                 // controls up with StartsWith rather than an exact name, for example "nudMove"
                 // becomes "nudMove3" on the tab "画像3".
-                tTemplateControlType.Name = childControl.Name + imageNo.ToString();
-                tTemplateControlType.Text = childControl.Text;
-                tTemplateControlType.Size = childControl.Size;
-                tTemplateControlType.Location = childControl.Location;
-                parentControl.Controls.Add(tTemplateControlType);
-                allControl.Add(tTemplateControlType);
+                newControl.Name = childControl.Name + imageNo.ToString();
+                newControl.Text = childControl.Text;
+                newControl.Size = childControl.Size;
+                newControl.Location = childControl.Location;
+                parentControl.Controls.Add(newControl);
+                allControl.Add(newControl);
                 // Recursion copies nested group boxes, so controls such as rbDeepM2 inside gbDeep
                 // end up parented to their cloned group box, keeping radio buttons grouped per box
                 // and per tab.
-                CreateControlByTemplateTabControlData(child, tTemplateControlType, imageNo, allControl);
+                CreateControlByTemplateTabControlData(child, newControl, imageNo, allControl);
             }
         }
     }

@@ -36,7 +36,7 @@ namespace レンチ作成.Tests
                 Assert.True(tab.rbDeep0.Checked);
                 Assert.True(tab.rbChangeColorNone.Checked);
 
-                Button(tab, "btnFoward").PerformClick();
+                Button(tab, "btnForward").PerformClick();
                 Assert.Equal(new[] { second, first }, Layers(form));
                 Button(Tab(form, second), "btnBack").PerformClick();
                 Assert.Equal(new[] { first, second }, Layers(form));
@@ -54,7 +54,7 @@ namespace レンチ作成.Tests
                 Tab(form, second).rbDeepManual.Checked = true;
                 Tab(form, second).nudMove.Value = 20;
 
-                Button(Tab(form, second), "btnFoward").PerformClick();
+                Button(Tab(form, second), "btnForward").PerformClick();
 
                 Assert.Equal(second, Layers(form)[0]);
                 Assert.True(Tab(form, second).rbDeepManual.Checked);
